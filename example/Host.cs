@@ -49,24 +49,27 @@ public static class Host
 
 	public static void Tap(string name)
 	{
-		GameObject button = Find(name);
-		if (button == null)
-			return;
-		if (Scenes.taps.TryGetValue(button, out Action tap))
-			tap();
-		else
-			Console.WriteLine(name + " takes no tap");
+		Touch(name, Scenes.taps, "tap");
 	}
 
 	public static void Press(string name)
 	{
-		GameObject pressed = Find(name);
-		if (pressed == null)
+		Touch(name, Scenes.presses, "press");
+	}
+
+	// A tap or press reaches what the scene wires to a shown image.
+	static void Touch(string name, Dictionary<GameObject, Action> wired, string kind)
+	{
+		GameObject touched = Find(name);
+		if (touched == null)
 			return;
-		if (Scenes.presses.TryGetValue(pressed, out Action press))
-			press();
+		Image image = touched.GetComponent<Image>();
+		if (image != null && !image.enabled)
+			Console.WriteLine(name + " is not shown");
+		else if (wired.TryGetValue(touched, out Action action))
+			action();
 		else
-			Console.WriteLine(name + " takes no press");
+			Console.WriteLine(name + " takes no " + kind);
 	}
 
 	// Begins a drag on the tool, moves the pointer onto the target (or a little way off), lets what
