@@ -182,7 +182,6 @@ public static class Scenes
 		GameObject mouthScene = Shown("mouthScene", canvas, 0, 0);
 		mouthScene.SetActive(false);
 		GameObject[] mouthBg = { Hidden("mouthBg0", mouthScene, 0, 0), Hidden("mouthBg1", mouthScene, 0, 0), Hidden("mouthBg2", mouthScene, 0, 0) };
-		scroller.mouthOpenBg = mouthBg;
 		GameObject spray = Tool("sprayBottle", mouthScene, -257, -368);
 		for (int i = 0; i < 7; i++)
 			Hidden("spray" + i, spray, 0, 40);

@@ -68,7 +68,7 @@ namespace UnityEngine
 		// Runs the named method up to its first yield now, and the rest as its waits end.
 		public void StartCoroutine(string methodName, object value)
 		{
-			Engine.StartCoroutine(this, methodName, value);
+			Engine.Call(this, methodName, value);
 		}
 	}
 }
