@@ -89,13 +89,13 @@ public static class Host
 		Input.mousePosition = target != null ? target.transform.position : image.position + new Vector3(80, 80, 0);
 		Scenes.scroller.Drag(image);
 		if (target != null)
-			Touch(before, target);
+			Contact(before, target);
 		Scenes.scroller.EndDrag(image);
 	}
 
 	// Each enabled collider that moved touches the target's collider, if that one is enabled; both
 	// sides hear of it.
-	static void Touch(Dictionary<Collider2D, Vector3> before, GameObject target)
+	static void Contact(Dictionary<Collider2D, Vector3> before, GameObject target)
 	{
 		Collider2D targetCollider = target.GetComponent<Collider2D>();
 		foreach (KeyValuePair<Collider2D, Vector3> moved in before)
