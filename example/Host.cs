@@ -47,6 +47,25 @@ public static class Host
 		return found;
 	}
 
+	// The screen: what the scripts send away stands outside it, every place a tool is used inside.
+	static bool OnScreen(GameObject gameObject)
+	{
+		Vector3 position = gameObject.transform.position;
+		return Math.Abs(position.x) <= 420f && Math.Abs(position.y) <= 440f;
+	}
+
+	// An object that a touch can reach: found, and on the screen.
+	static GameObject Reach(string name)
+	{
+		GameObject found = Find(name);
+		if (found != null && !OnScreen(found))
+		{
+			Console.WriteLine(name + " is off the screen");
+			return null;
+		}
+		return found;
+	}
+
 	public static void Tap(string name)
 	{
 		Touch(name, Scenes.taps, "tap");
@@ -60,7 +79,7 @@ public static class Host
 	// A tap or press reaches what the scene wires to a shown image.
 	static void Touch(string name, Dictionary<GameObject, Action> wired, string kind)
 	{
-		GameObject touched = Find(name);
+		GameObject touched = Reach(name);
 		if (touched == null)
 			return;
 		Image image = touched.GetComponent<Image>();
@@ -133,7 +152,7 @@ public static class Host
 
 	static RectTransform Draggable(string name)
 	{
-		GameObject tool = Find(name);
+		GameObject tool = Reach(name);
 		if (tool == null)
 			return null;
 		EventTrigger trigger = tool.GetComponent<EventTrigger>();
@@ -156,14 +175,14 @@ public static class Host
 		Scenes.stick.stick = new Vector2(0, 0);
 	}
 
-	// Every image on the screen, with its position, and its alpha where under 1.
+	// Every shown image on the screen, with its position, and its alpha where under 1.
 	public static void Look()
 	{
 		Console.WriteLine("screen:");
 		foreach (GameObject gameObject in Engine.AllObjects())
 		{
 			Image image = gameObject.GetComponent<Image>();
-			if (image == null || !image.enabled || !gameObject.activeInHierarchy)
+			if (image == null || !image.enabled || !gameObject.activeInHierarchy || !OnScreen(gameObject))
 				continue;
 			string alpha = image.alpha < 1f ? " alpha " + image.alpha.ToString("F2", CultureInfo.InvariantCulture) : "";
 			Console.WriteLine("  " + gameObject.name + " " + gameObject.transform.position + alpha);

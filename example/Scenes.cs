@@ -114,7 +114,8 @@ public static class Scenes
 		Tool("needle", canvas, -150, -380);
 		Tool("injectionBottle", canvas, -50, -380);
 		GameObject toolsLayer = Empty("toolsLayer", canvas, 0, 0);
-		Tool("tweezer", toolsLayer, -600, -300);
+		// In level 1 only its place keeps the tweezer back until the syringe is filled.
+		Tool("tweezer", toolsLayer, StaticVariables.LevelNO == 1 ? -600 : -211, -300);
 		Tool("cottonbud", toolsLayer, 600, -300);
 		Tool("bandageApply", toolsLayer, -600, -100);
 		Target("cottonShade", canvas, 150, -50, true);
@@ -217,6 +218,7 @@ public static class Scenes
 			Hidden("Star" + i, stars, i * 80 - 80, 0);
 		stars.AddComponent<starAlpha>();
 		taps[Hidden("NextPatient", canvas, 0, -300)] = scroller.nextPatient;
+		Button("Heyzap", canvas, 330, 420, scroller.HeyzapShow);
 
 		foreach (GameObject gameObject in Engine.AllObjects())
 			foreach (collision target in gameObject.GetComponents<collision>())

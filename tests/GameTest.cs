@@ -54,6 +54,13 @@ public abstract class GameTest : IDisposable
 		return GameObject.Find(name).GetComponent<Image>().enabled;
 	}
 
+	// Puts a tool at the local x the scripts slide it to when its turn comes.
+	protected static void SlideIn(string name, float x)
+	{
+		Transform tool = GameObject.Find(name).transform;
+		tool.localPosition = new Vector3(x, tool.localPosition.y, 0);
+	}
+
 	// Whether every step flag is false and every counter zero.
 	protected static bool FlagsClear()
 	{

@@ -14,12 +14,16 @@ public class RuleTests : GameTest
 		Assert.Equal("NotMove", needle.tag);
 		Assert.Equal(start, needle.transform.position);
 		Assert.False(StaticVariables.needleAttachToInjection);
+		Play("drag bandageApply cottonShade", "wait 1");
+		Assert.Contains("bandageApply is off the screen", Output);
+		Assert.False(Shown("congratesPopup"));
 	}
 
 	[Fact]
 	public void AToolDroppedAwaySlidesBackAndIsNotTakenWhileMoving()
 	{
 		Load(1);
+		SlideIn("tweezer", -211);
 		Transform tweezer = Object("tweezer").transform;
 		Vector3 start = tweezer.position;
 		Play("drag tweezer");
@@ -79,6 +83,7 @@ public class RuleTests : GameTest
 	public void WithNoFillTheLevelEndAndThePatientTapFallBack()
 	{
 		Load(1);
+		SlideIn("bandageApply", -11);
 		Play("drag bandageApply cottonShade", "wait 1");
 		Assert.Contains("AlternateAdCall fallback interstitial AdFail", Output);
 		Assert.DoesNotContain("Advertisement shown", Output);
@@ -92,6 +97,7 @@ public class RuleTests : GameTest
 	{
 		Load(1);
 		Advertisement.Initialize("test", true);
+		SlideIn("bandageApply", -11);
 		Play("drag bandageApply cottonShade", "wait 1");
 		Assert.Contains("Advertisement shown", Output);
 		Assert.DoesNotContain("AlternateAdCall", Output);

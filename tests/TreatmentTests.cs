@@ -33,6 +33,7 @@ public class TreatmentTests : GameTest
 	public void TheStickMovesTheMaskWithinItsBoundsAndBackEndsTheLevel()
 	{
 		Load(3);
+		SlideIn("bloodPaper", -40);
 		Play("drag bloodPaper Microscope", "stick 0.4 -0.4 1");
 		GameObject mask = Object("maskImage");
 		Assert.Equal(new Vector3(0, 0, 0), mask.transform.localPosition);
@@ -50,6 +51,7 @@ public class TreatmentTests : GameTest
 	public void NextPatientLoadsLevelSelectionAndClearsEveryFlag()
 	{
 		Load(1);
+		SlideIn("bandageApply", -11);
 		Play("drag bandageApply cottonShade", "wait 1");
 		foreach (FieldInfo field in typeof(StaticVariables).GetFields(BindingFlags.Public | BindingFlags.Static))
 			if (field.FieldType == typeof(bool))
@@ -78,6 +80,7 @@ public class TreatmentTests : GameTest
 	public void TheBloodCellsDriftOutAndBack()
 	{
 		Load(3);
+		SlideIn("bloodPaper", -40);
 		Play("drag bloodPaper Microscope");
 		Transform cell = Object("whitecell1").transform;
 		Vector3 start = cell.localPosition;
