@@ -38,7 +38,7 @@ public static class Host
 		return float.TryParse(word, NumberStyles.Float, CultureInfo.InvariantCulture, out value);
 	}
 
-	// An object on the screen, by name or by path (Injection1/InjHandle).
+	// An active object in the scene, by name or by path (Injection1/InjHandle), wherever it stands.
 	static GameObject Find(string name)
 	{
 		GameObject found = GameObject.Find(name);
