@@ -413,6 +413,7 @@ public class Scroller : MonoBehaviour {
 					// mouth. EndDrag clears it and restores the face.
 					mouthOpen = true;
 					character[StaticVariables.CharacterNo].GetComponent<Image>().enabled = false;
+					character[StaticVariables.CharacterNo].transform.GetChild(0).GetComponent<Image>().enabled = false;
 					character[StaticVariables.CharacterNo].transform.GetChild(1).GetComponent<Image>().enabled = true;
 				}
 			}
@@ -1207,7 +1208,10 @@ public class Scroller : MonoBehaviour {
 					Gamehints[StaticVariables.hintIndex].GetComponent<TweenScale>().PlayForward();
 				}
 			}
-			iTween.MoveTo (image.transform.transform.gameObject, iTween.Hash ("position", startingPoint, "time", 1, "islocal", false, "delay", 0.1,"isRunning",false));
+			// A handle is never moved to the pointer, and BeginDrag keeps no starting point for it.
+			if (image.name != "InjHandle") {
+				iTween.MoveTo (image.transform.transform.gameObject, iTween.Hash ("position", startingPoint, "time", 1, "islocal", false, "delay", 0.1,"isRunning",false));
+			}
 			if(StaticVariables.LevelNO == 1)
 			{
 				GameObject.Find("arrow").GetComponent<Image>().enabled = false;

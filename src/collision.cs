@@ -46,7 +46,7 @@ public class collision : MonoBehaviour {
 		// step. A tool tagged "NotMove" is already placed, and a running iTween count above zero
 		// means it is still animating; either one makes the drop ignored, so a tool cannot be
 		// placed twice or caught mid-tween.
-		if(collisionObject.transform.parent.name == "Injection" && gameObject.name == "Image" && iTween.Count(collisionObject.transform.parent.gameObject) <= 0 && collisionObject.tag  != "NotMove")
+		if(collisionObject.transform.parent.name == "Injection" && gameObject.name == "Image" && iTween.Count(collisionObject.transform.parent.gameObject) <= 0 && collisionObject.transform.parent.tag  != "NotMove")
 		{
 			// Setting the tag first blocks every later trigger on this syringe, even if one fires
 			// before the hint tween starts.
@@ -54,8 +54,7 @@ public class collision : MonoBehaviour {
 			collisionObject.transform.parent.localPosition = new Vector3 (-56f, -187f,0f);
 			if (StaticVariables.LevelNO == 1) {
 				// The flag makes the level 1 hint run only once, the first time the syringe
-				// reaches the tray; later contacts still snap the syringe but leave the hint
-				// alone.
+				// reaches the tray.
 				if (StaticVariables.injectionMoveToTray == false) {
 					GameObject.Find ("hint1").GetComponent<TweenPosition> ().from = new Vector3 (92f, -362f, 0f);
 					GameObject.Find ("hint1").GetComponent<TweenPosition> ().to = new Vector3 (92f, -82, 0f);

@@ -48,6 +48,17 @@ public class RuleTests : GameTest
 	}
 
 	[Fact]
+	public void TheSyringeIsPlacedOnTheTrayOnce()
+	{
+		Load(2);
+		Play("drag Injection Image", "wait 1", "drag injectionBottle needleCollider", "wait 3");
+		Transform injection = Object("Injection").transform;
+		Vector3 filling = injection.localPosition;
+		Object("Image").SendMessage("OnTriggerEnter2D", Object("needleCollider").GetComponent<Collider2D>());
+		Assert.Equal(filling, injection.localPosition);
+	}
+
+	[Fact]
 	public void TheDripLevelShowsTheVeinOnTheSecondDrag()
 	{
 		Load(2);
@@ -57,13 +68,25 @@ public class RuleTests : GameTest
 		Assert.True(StaticVariables.VeinVisible && Shown("Vein"));
 	}
 
+	// Level 4 up to the open mouth with its three dirt spots sprayed.
+	static readonly string[] MouthSprayed = { "drag Injection Image", "wait 1", "drag injectionBottle needleCollider", "wait 3", "pull Injection/InjHandle 75 -10", "wait 4",
+		"drag mouthOpentool MouthCollider", "wait 1", "drag sprayBottle dirt", "wait 2", "drag sprayBottle dirt", "wait 2", "drag sprayBottle dirt", "wait 2" };
+
+	[Fact]
+	public void AHandleLetGoBeforeItsPlungeEndsStaysOnItsSyringe()
+	{
+		Load(4);
+		Play(MouthSprayed);
+		Play("drag Injection1 LeftPimple", "pull Injection1/InjHandle 3 10", "wait 2");
+		Assert.Equal(new Vector3(0, -137, 0), Object("Injection1/InjHandle").transform.localPosition);
+	}
+
 	[Fact]
 	public void TheMouthToolsUnlockOnlyAfterAllThreeSmallPimplesAndWounds()
 	{
 		Load(4);
-		Play("drag Injection Image", "wait 1", "drag injectionBottle needleCollider", "wait 3", "pull Injection/InjHandle 75 -10", "wait 4",
-			"drag mouthOpentool MouthCollider", "wait 1", "drag sprayBottle dirt", "wait 2", "drag sprayBottle dirt", "wait 2", "drag sprayBottle dirt", "wait 2",
-			"drag Injection1 LeftPimple", "pull Injection1/InjHandle 40 10", "wait 2", "drag Injection1 RightPimple", "pull Injection1/InjHandle 3 10", "wait 2",
+		Play(MouthSprayed);
+		Play("drag Injection1 LeftPimple", "pull Injection1/InjHandle 40 10", "wait 2", "drag Injection1 RightPimple", "pull Injection1/InjHandle 3 10", "wait 2",
 			"drag Injection2 leftSmallPimple1", "pull Injection2/InjHandle 40 -10", "wait 2", "drag Injection2 leftSmallPimple2", "pull Injection2/InjHandle 40 -10", "wait 2");
 		Assert.True(StaticVariables.injection1Used);
 		Assert.False(StaticVariables.injection2Used);
