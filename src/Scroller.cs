@@ -584,12 +584,12 @@ public class Scroller : MonoBehaviour {
 					// Level 1 tilts the filled syringe to -50 while dragging, and EndDrag sets it
 					// to 325, which is -35 degrees.
 					if(StaticVariables.LevelNO == 1){
-					iTween.RotateTo(image.transform.transform.gameObject , iTween.Hash("z", -50, "time", 0.2));
+					iTween.RotateTo(image.gameObject , iTween.Hash("z", -50, "time", 0.2));
 					}
 					else if(StaticVariables.LevelNO == 2){
 						// Level 2 shrinks the syringe to 0.7 while dragging, and EndDrag restores
 						// it to 1. The z scale of 0 matches flat UI.
-						iTween.RotateTo(image.transform.transform.gameObject , iTween.Hash("z", 0, "time", 0.2));
+						iTween.RotateTo(image.gameObject , iTween.Hash("z", 0, "time", 0.2));
 						image.transform.localScale = new Vector3(0.7f,0.7f,0);
 					}
 					else{
@@ -1146,14 +1146,14 @@ public class Scroller : MonoBehaviour {
 		if (StaticVariables.LevelNO == 2 && image.gameObject.name == "Injection" && image.gameObject.tag != "NotMove") 
 		{  
 			image.transform.localScale = new Vector3(1,1,0);
-			iTween.RotateTo(image.transform.transform.gameObject , iTween.Hash("z", 325, "time", 0.2));
+			iTween.RotateTo(image.gameObject , iTween.Hash("z", 325, "time", 0.2));
 		}
 		else if (StaticVariables.LevelNO == 1 && StaticVariables.InjectionFillingComplete) {
 
 			// Level 1 only re-tilts the syringe after filling is complete.
 			if(image.gameObject.name == "Injection" && image.gameObject.tag != "NotMove")
 			{
-				iTween.RotateTo(image.transform.transform.gameObject , iTween.Hash("z", 325, "time", 0.2));
+				iTween.RotateTo(image.gameObject , iTween.Hash("z", 325, "time", 0.2));
 			}
 		}
 
@@ -1186,7 +1186,7 @@ public class Scroller : MonoBehaviour {
 		else if (image.name == "tweezer" && image.gameObject.tag != "NotMove") 
 		{
 			GameObject.Find("hint1").GetComponent<Image>().enabled = false;
-			iTween.MoveTo (image.transform.transform.gameObject, iTween.Hash ("position", startingPoint, "time", 1, "islocal", false, "delay", 0.1,"isRunning",false));
+			iTween.MoveTo (image.gameObject, iTween.Hash ("position", startingPoint, "time", 1, "islocal", false, "delay", 0.1,"isRunning",false));
 		}
 		else if (image.gameObject.name  == "canola" && image.gameObject.tag != "NotMove") 
 		{
@@ -1210,7 +1210,7 @@ public class Scroller : MonoBehaviour {
 			}
 			// A handle is never moved to the pointer, and BeginDrag keeps no starting point for it.
 			if (image.name != "InjHandle") {
-				iTween.MoveTo (image.transform.transform.gameObject, iTween.Hash ("position", startingPoint, "time", 1, "islocal", false, "delay", 0.1,"isRunning",false));
+				iTween.MoveTo (image.gameObject, iTween.Hash ("position", startingPoint, "time", 1, "islocal", false, "delay", 0.1,"isRunning",false));
 			}
 			if(StaticVariables.LevelNO == 1)
 			{
