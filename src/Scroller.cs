@@ -797,7 +797,6 @@ public class Scroller : MonoBehaviour {
 
 					} else {
 						
-						GameObject theScaler2 = GameObject.Find ("tweezer");
 						iTween.MoveTo (GameObject.Find ("tweezer"), iTween.Hash ("x",-211,"islocal",true));
 						iTween.MoveTo (GameObject.Find ("cottonbud"), iTween.Hash ("x",185,"islocal",true));
 						iTween.MoveTo (image.transform.parent.gameObject, iTween.Hash ("y",image.transform.parent.localPosition.y - 100,"islocal",true));
@@ -808,13 +807,9 @@ public class Scroller : MonoBehaviour {
 						// completes only once per scene load.
 						afterFilling = true;
 						dripFillingwithInj = true;
-						GameObject theNextScaler1 = GameObject.Find ("injectionBottle");
+						iTween.MoveTo (GameObject.Find ("injectionBottle"), iTween.Hash ("x",-100,"delay",0.3));
 						
-						iTween.MoveTo (theNextScaler1, iTween.Hash ("x",-100,"delay",0.3));
-						
-						GameObject theNextScaler = GameObject.Find ("Tray");
-						
-						iTween.MoveTo (theNextScaler, iTween.Hash ("x",680,"delay",0.3,"islocal",true));
+						iTween.MoveTo (GameObject.Find ("Tray"), iTween.Hash ("x",680,"delay",0.3,"islocal",true));
 						
 						StaticVariables.InjectionFillingComplete = true;
 						//HintSyncroniztion
@@ -890,13 +885,9 @@ public class Scroller : MonoBehaviour {
 						
 						afterFilling = true;
 						dripFillingwithInj = true;
-						GameObject theNextScaler = GameObject.Find ("injectionBottle");
+						iTween.MoveTo (GameObject.Find ("injectionBottle"), iTween.Hash ("x",-100,"delay",2.0));
 						
-						iTween.MoveTo (theNextScaler, iTween.Hash ("x",-100,"delay",2.0));
-						
-						GameObject theNextScaler1 = GameObject.Find ("Tray");
-						
-						iTween.MoveTo (theNextScaler1, iTween.Hash ("x",680,"delay",2.0,"islocal",true));
+						iTween.MoveTo (GameObject.Find ("Tray"), iTween.Hash ("x",680,"delay",2.0,"islocal",true));
 						
 						StaticVariables.InjectionFillingComplete = true;
 						
@@ -990,13 +981,9 @@ public class Scroller : MonoBehaviour {
 						
 						afterFilling = true;
 						dripFillingwithInj = true;
-						GameObject theNextScaler = GameObject.Find ("injectionBottle");
+						iTween.MoveTo (GameObject.Find ("injectionBottle"), iTween.Hash ("x",-100,"delay",2.0));
 						
-						iTween.MoveTo (theNextScaler, iTween.Hash ("x",-100,"delay",2.0));
-						
-						GameObject theNextScaler1 = GameObject.Find ("Tray");
-						
-						iTween.MoveTo (theNextScaler1, iTween.Hash ("x",680,"delay",2.0,"islocal",true));
+						iTween.MoveTo (GameObject.Find ("Tray"), iTween.Hash ("x",680,"delay",2.0,"islocal",true));
 						
 						StaticVariables.injectionFillingOral = true;
 						

@@ -652,8 +652,7 @@ public class collision : MonoBehaviour {
 		if (StaticVariables.LevelNO == 1) {
 			// In level 1 the syringe is unlocked after the tweezer or the cotton bud finishes, so
 			// it can be dragged for the next step.
-			GameObject dripInjBottObj = GameObject.Find ("Injection");
-			dripInjBottObj.tag = "Untagged";
+			GameObject.Find ("Injection").tag = "Untagged";
 			if (gobject.name == "cottonbud") {
 				GameObject.Find ("hint2").GetComponent<Image> ().enabled = false;
 				iTween.MoveTo (GameObject.Find ("bandageApply"), iTween.Hash ("x", -11f, "delay", 0.3f, "islocal", true));
