@@ -775,8 +775,8 @@ public class Scroller : MonoBehaviour {
 		// The handle is never moved to the pointer. Each Drag event steps it a fixed amount up or
 		// down, and the direction comes from comparing the pointer's y with lastTouchPosition.
 		if (image.name == "InjHandle") {
-			GameObject theScaler = GameObject.Find ("Filling");
-			GameObject theScaler1 = GameObject.Find ("Filling1");
+			GameObject filling = GameObject.Find ("Filling");
+			GameObject filling1 = GameObject.Find ("Filling1");
 			
 			if (StaticVariables.LevelNO == 1) 
 			{
@@ -789,7 +789,7 @@ public class Scroller : MonoBehaviour {
 					if (image.localPosition.y > -143) 
 					{
 						image.localPosition = new Vector3 (image.localPosition.x, image.localPosition.y - 2, 0);
-						theScaler.transform.localScale = new Vector3 (1, theScaler.transform.localScale.y + 0.022f, 1);
+						filling.transform.localScale = new Vector3 (1, filling.transform.localScale.y + 0.022f, 1);
 						if(!playsound){
 							MSState.audioClipSound(2,0);
 							playsound = true;
@@ -834,7 +834,7 @@ public class Scroller : MonoBehaviour {
 					// roughly -0.92 scale.
 					if (image.localPosition.y < -56) {
 						image.localPosition = new Vector3 (image.localPosition.x, image.localPosition.y + 2, 0);
-						theScaler.transform.localScale = new Vector3 (1, theScaler.transform.localScale.y - 0.021f, 1);
+						filling.transform.localScale = new Vector3 (1, filling.transform.localScale.y - 0.021f, 1);
 						if (!playsound2) {
 							MSState.audioClipSound(5, 0.5f);
 							playsound2 = true;
@@ -867,7 +867,7 @@ public class Scroller : MonoBehaviour {
 					if (image.localPosition.y > -180) 
 					{
 						image.localPosition = new Vector3 (image.localPosition.x, image.localPosition.y - 1.8f, 0);
-						theScaler.transform.localScale = new Vector3 (1, theScaler.transform.localScale.y + 0.024f, 1);
+						filling.transform.localScale = new Vector3 (1, filling.transform.localScale.y + 0.024f, 1);
 						if(!playsound){
 							MSState.audioClipSound(2,0);
 							playsound = true;
@@ -901,7 +901,7 @@ public class Scroller : MonoBehaviour {
 					// This is a one-shot animation, not stepwise: injectionUsedInDrip blocks
 					// re-entry. The syringe leaves at 1.9 s, after the 1.5 s plunge and emptying.
 					iTween.MoveTo (image.gameObject, iTween.Hash ("y",-102,"time",1.5f,"islocal",true));
-					iTween.ScaleTo (theScaler , iTween.Hash ("y", 0f, "time", 1.5f));
+					iTween.ScaleTo (filling , iTween.Hash ("y", 0f, "time", 1.5f));
 					if(!playsound2){
 						MSState.audioClipSound(4,0);
 						playsound2 = true;						}
@@ -967,7 +967,7 @@ public class Scroller : MonoBehaviour {
 					if (image.localPosition.y > -183)
 					{print ("Decrease");
 						image.localPosition = new Vector3 (image.localPosition.x, image.localPosition.y - 1.8f, 0);
-						theScaler.transform.localScale = new Vector3 (1, theScaler.transform.localScale.y + 0.024f, 1);
+						filling.transform.localScale = new Vector3 (1, filling.transform.localScale.y + 0.024f, 1);
 						if(!playsound){
 							MSState.audioClipSound(2,0);
 							playsound = true;
@@ -1007,7 +1007,7 @@ public class Scroller : MonoBehaviour {
 							if(image.localPosition.y < -137)
 							{
 								iTween.MoveTo (image.gameObject, iTween.Hash ("y",-137,"time",0.2f,"islocal",true));
-								iTween.ScaleTo (theScaler1 , iTween.Hash ("y", 0.5f, "time", 0.2f));
+								iTween.ScaleTo (filling1 , iTween.Hash ("y", 0.5f, "time", 0.2f));
 								image.tag = "Untagged";
 								if(!playsound3){
 									MSState.audioClipSound(4,0);
@@ -1036,7 +1036,7 @@ public class Scroller : MonoBehaviour {
 							{ print(""+ image.localPosition.y);
 								print ("LEftRigh" + LeftPimple + RightPimple);
 								iTween.MoveTo (image.gameObject, iTween.Hash ("y",-105,"time",0.2f,"islocal",true));
-								iTween.ScaleTo (theScaler1 , iTween.Hash ("y", 0f, "time", 0.2f));
+								iTween.ScaleTo (filling1 , iTween.Hash ("y", 0f, "time", 0.2f));
 								if(!playsound2){
 									MSState.audioClipSound(4,0);
 									playsound2 = true;						}
