@@ -51,10 +51,10 @@ public class ControllerScript : MonoBehaviour {
 		GameObject.Find("congratesPopup").GetComponent<Image>().enabled=true;
 		MSState.audioClipSound (11, 0);
 		// Every child under Stars is shown, whatever their count.
-		int child = GameObject.Find("Stars").transform.childCount;
-				for(int i=0; i< child; i++)
+		int len = GameObject.Find("Stars").transform.childCount;
+				for(int i=0; i< len; i++)
 				{
-			print("Child Stars" + child);
+			print("Child Stars" + len);
 				GameObject.Find("Stars").transform.GetChild(i).GetComponent<Image>().enabled=true;
 				}
 		
